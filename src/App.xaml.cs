@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace XamGridHorizontalScrolling
+{
+    public partial class App : Application
+    {
+    }
+}
