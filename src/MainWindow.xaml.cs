@@ -66,7 +66,6 @@ namespace XamGridHorizontalScrolling
         {
             ColumnLayout rootLayout = new ColumnLayout();
             rootLayout.Key = "XamWebGrid_Root_XamWebGrid";
-            Random rand = new Random();
 
             //add regular unbound columns
             var colList = new List<Column>();
